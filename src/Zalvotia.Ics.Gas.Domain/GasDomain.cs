@@ -24,6 +24,8 @@ namespace Zalvotia.Ics.Gas.Clients
     public class GasClientAlarmSetting : Entity<Guid>;
 
     public interface IGasClientRepository : IRepository<GasClient, Guid>;
+
+    public class GasClientRepository : MemoryDbRepository<GasClient, Guid>, IGasClientRepository;
 }
 
 namespace Zalvotia.Ics.Gas.Records
@@ -36,6 +38,8 @@ namespace Zalvotia.Ics.Gas.Records
     }
 
     public interface IGasAlarmRecordRepository : IRepository<GasAlarmRecord, Guid>;
+
+    public class GasAlarmRecordRepository : MemoryDbRepository<GasAlarmRecord, Guid>, IGasAlarmRecordRepository;
 }
 
 namespace Zalvotia.Ics.Gas.Records.Etos

@@ -1,4 +1,4 @@
-// Stands in for the ABP Framework, which no registry here serves: only the members this module calls.
+// Stands in for the ABP Framework, which no registry here serves.
 using AutoMapper;
 using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp.Application.Dtos;
@@ -7,12 +7,7 @@ using Volo.Abp.Modularity;
 
 namespace Volo.Abp.Modularity
 {
-    public class DependsOnAttribute : Attribute
-    {
-        public DependsOnAttribute(params Type[] dependedTypes)
-        {
-        }
-    }
+    public class DependsOnAttribute(params Type[] dependedTypes) : Attribute;
 
     public class ServiceConfigurationContext(IServiceCollection services)
     {
@@ -21,11 +16,8 @@ namespace Volo.Abp.Modularity
 
     public abstract class AbpModule
     {
-        public virtual void ConfigureServices(ServiceConfigurationContext context)
-        {
-        }
+        public virtual void ConfigureServices(ServiceConfigurationContext context) { }
 
-        // The stand-in keeps no options: the action runs on a new instance.
         protected void Configure<TOptions>(Action<TOptions> configureOptions) where TOptions : new() => configureOptions(new TOptions());
     }
 }
@@ -41,9 +33,7 @@ namespace Volo.Abp.AutoMapper
 
     public class AbpAutoMapperOptions
     {
-        public void AddMaps<TModule>(bool validate)
-        {
-        }
+        public void AddMaps<TModule>(bool validate) { }
     }
 
     public static class AbpAutoMapperServiceCollectionExtensions
@@ -63,16 +53,12 @@ namespace Volo.Abp.Domain.Entities.Events.Distributed
 
     public class EntitySelectorList
     {
-        public void Add<TEntity>()
-        {
-        }
+        public void Add<TEntity>() { }
     }
 
     public class EtoMappingList
     {
-        public void Add<TEntity, TEntityEto>()
-        {
-        }
+        public void Add<TEntity, TEntityEto>() { }
     }
 }
 
@@ -80,9 +66,9 @@ namespace Volo.Abp.Application.Services
 {
     public abstract class ApplicationService
     {
-        protected Type LocalizationResource { get; set; }
+        protected Type LocalizationResource;
 
-        protected Type ObjectMapperContext { get; set; }
+        protected Type ObjectMapperContext;
 
         public IMapper ObjectMapper { get; set; }
     }
@@ -96,7 +82,7 @@ namespace Volo.Abp.Application.Services
         public virtual async Task<PagedResultDto<TEntityDto>> GetListAsync(TGetListInput input)
         {
             var entities = await repository.GetListAsync();
-            return new PagedResultDto<TEntityDto> { TotalCount = entities.Count, Items = await MapToGetListOutputDtosAsync(entities) };
+            return new() { TotalCount = entities.Count, Items = await MapToGetListOutputDtosAsync(entities) };
         }
 
         protected virtual Task<List<TEntityDto>> MapToGetListOutputDtosAsync(List<TEntity> entities) => Task.FromResult(ObjectMapper.Map<List<TEntityDto>>(entities));
@@ -133,7 +119,18 @@ namespace Volo.Abp.Domain.Repositories
     public interface IRepository<TEntity, TKey>
     {
         Task<List<TEntity>> GetListAsync();
+    }
 
-        Task<TEntity> InsertAsync(TEntity entity);
+    public class MemoryDbRepository<TEntity, TKey> : IRepository<TEntity, TKey>
+    {
+        private readonly List<TEntity> _entities = [];
+
+        public Task<List<TEntity>> GetListAsync() => Task.FromResult(_entities.ToList());
+
+        public Task<TEntity> InsertAsync(TEntity entity)
+        {
+            _entities.Add(entity);
+            return Task.FromResult(entity);
+        }
     }
 }
